@@ -1,0 +1,8 @@
+namespace BrilaLix.hyperDroid.Common
+{
+    public class Strings
+    {
+        public const string RTDLMgrLockName = "HD-RTDLMgr-Lock";
+        public const string RTDLMgrTitle = "RTDLMgr";
+    }
+}
