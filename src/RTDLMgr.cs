@@ -12,10 +12,13 @@ namespace BrilaLix.hyperDroid.Common
         {
             Logger.Debug("In CheckInstallStatus");
             RegistryKey hklm = Registry.LocalMachine;
-            RegistryKey hkOpenSubKey = hklm.OpenSubKey("Software\\BrilaLix");
-            // A missing value reads as the sentinel "null", so a machine where the manager never
-            // recorded a state counts as installed.
-            string state = (string)hkOpenSubKey.GetValue("RTDLMgrState", "null");
+            string state;
+            using (RegistryKey hkOpenSubKey = hklm.OpenSubKey("Software\\BrilaLix"))
+            {
+                // A missing value reads as the sentinel "null", so a machine where the manager never
+                // recorded a state counts as installed.
+                state = (string)hkOpenSubKey.GetValue("RTDLMgrState", "null");
+            }
             Logger.Debug("In State " + state);
             // Only these three states count as complete; any other value, such as an in-progress
             // download state, returns false.
