@@ -13,11 +13,11 @@ namespace BrilaLix.hyperDroid.Common
             Logger.Debug("In CheckInstallStatus");
             RegistryKey hklm = Registry.LocalMachine;
             string state;
-            using (RegistryKey hkOpenSubKey = hklm.OpenSubKey("Software\\BrilaLix"))
+            using (RegistryKey key = hklm.OpenSubKey("Software\\BrilaLix"))
             {
                 // A missing value reads as the sentinel "null", so a machine where the manager never
                 // recorded a state counts as installed.
-                state = (string)hkOpenSubKey.GetValue("RTDLMgrState", "null");
+                state = (string)key.GetValue("RTDLMgrState", "null");
             }
             Logger.Debug("In State " + state);
             // Only these three states count as complete; any other value, such as an in-progress
@@ -51,9 +51,9 @@ namespace BrilaLix.hyperDroid.Common
 
             Logger.Print("Launching RTDLMgr");
             String InstallDir;
-            using (RegistryKey android = Registry.LocalMachine.OpenSubKey("Software\\BrilaLix"))
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\BrilaLix"))
             {
-                InstallDir = (string)android.GetValue("InstallDir");
+                InstallDir = (string)key.GetValue("InstallDir");
             }
 
             // Launch failures are logged, not thrown, so callers never see them.
