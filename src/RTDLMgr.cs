@@ -50,16 +50,16 @@ namespace BrilaLix.hyperDroid.Common
             }
 
             Logger.Print("Launching RTDLMgr");
-            String InstallDir;
+            String installDir;
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\BrilaLix"))
             {
-                InstallDir = (string)key.GetValue("InstallDir");
+                installDir = (string)key.GetValue("InstallDir");
             }
 
             // Launch failures are logged, not thrown, so callers never see them.
             try
             {
-                System.Diagnostics.Process.Start(Path.Combine(InstallDir, "HD-RTDLMgr.exe"));
+                System.Diagnostics.Process.Start(Path.Combine(installDir, "HD-RTDLMgr.exe"));
             }
             catch (System.Exception e)
             {
